@@ -1,0 +1,17 @@
+namespace GoogleMobileAds.Api {
+  /// <summary>
+  /// Width and height of a banner; Banner is the standard 320x50.
+  /// </summary>
+  public class AdSize {
+    public static readonly AdSize Banner = new AdSize(320, 50);
+
+    public AdSize(int width, int height) {
+      Width = width;
+      Height = height;
+    }
+
+    public int Width { get; private set; }
+
+    public int Height { get; private set; }
+  }
+}

@@ -1,0 +1,23 @@
+// Stand-in for Unity's WWW: the URL is fetched with HttpClient, which honours the http_proxy setting,
+// before the constructor returns; text and texture stay empty when nothing came.
+using System.Net.Http;
+
+namespace UnityEngine {
+	public class WWW {
+		static HttpClient client = new HttpClient();
+		public string text = "";
+		public Texture2D texture;
+
+		public WWW(string url) {
+			try {
+				HttpResponseMessage response = client.GetAsync(url).Result;
+				byte[] bytes = response.Content.ReadAsByteArrayAsync().Result;
+				if (!response.IsSuccessStatusCode || bytes.Length == 0)
+					return;
+				text = System.Text.Encoding.UTF8.GetString(bytes);
+				texture = new Texture2D(0, 0, TextureFormat.DXT1, false) { name = url };
+			} catch (System.Exception) {
+			}
+		}
+	}
+}
