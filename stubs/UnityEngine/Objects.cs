@@ -77,11 +77,7 @@ namespace UnityEngine {
 
 		public Transform transform { get { return gameObject.transform; } }
 
-		public Renderer renderer { get { return GetComponent<Renderer>(); } }
-
-		public T GetComponent<T>() where T : Component {
-			return gameObject.GetComponent<T>();
-		}
+		public Renderer renderer { get { return gameObject.GetComponent<Renderer>(); } }
 	}
 
 	public class Transform : Component {
