@@ -34,6 +34,8 @@ public class more : MonoBehaviour {
 		
 		yield return www;
 		
+		if (www.error != null)
+			yield break;
 		renderer.material.mainTexture = www.texture;
 		
 		image = www.texture;

@@ -28,6 +28,10 @@ namespace UnityEngine {
 			return Engine.objects.Where(o => o.activeSelf).SelectMany(o => o.components).FirstOrDefault(type.IsInstanceOfType);
 		}
 
+		public static void Destroy(Object target) {
+			Engine.objects.Remove((GameObject)target);
+		}
+
 		public static void DontDestroyOnLoad(Object target) {
 			((GameObject)target).kept = true;
 		}
