@@ -23,11 +23,11 @@ public class more : MonoBehaviour {
 		// The first file's text is used as the link opened on click.
 		gameurl = adstext.text;
 		
-		WWW photo = new WWW (imgtxt);
+		WWW phototext = new WWW (imgtxt);
 		
-		yield return photo;
+		yield return phototext;
 		
-		photourl = photo.text;
+		photourl = phototext.text;
 		
 		// The second file's text is itself a URL, so three requests run in sequence.
 		WWW www = new WWW (photourl);
